@@ -1,0 +1,4 @@
+public static class StaticData
+{
+    public static int Sound = 1;
+}
