@@ -74,7 +74,10 @@ public class GameScript : MonoBehaviour {
         UnityAnalyticsHelper.LogEventWithName("Start scan");
         isScanStarted = true;
         diaphragm.StartAnimation();
-        scanSound.Play();
+        if (StaticData.Sound > 0)
+        {
+            scanSound.Play();
+        }
     }
 
     public void ToMainMenu()
